@@ -67,7 +67,7 @@ namespace framework.web.restaurant.Controllers
         /// A null parameter leaves its ViewBag entry unset, so the view can tell a new sale from an
         /// edit and plain sales from credit notes, debit notes or previews.
         /// </summary>
-        [Route("Procesos/NuevaVenta/{id}/{notacredito}/{notadebito}/{vistaprevia}")]
+        [Route("Procesos/NuevaVenta/{id?}/{notacredito?}/{notadebito?}/{vistaprevia?}")]
         public ActionResult NuevaVenta(string id, string notacredito, string notadebito, string vistaprevia)
         {
             // This title holds only while id is null; any id switches it to the edit title.

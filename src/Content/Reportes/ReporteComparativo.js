@@ -1,0 +1,1 @@
+// Placeholder: nothing in this project says what the comparative report's script does.

@@ -1,0 +1,1 @@
+<%@ Application Inherits="framework.web.restaurant.MvcApplication" Language="C#" %>
