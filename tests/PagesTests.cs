@@ -3,45 +3,46 @@ using System.IO;
 using System.IO.Compression;
 using System.Net;
 using System.Net.Http;
+using System.Threading.Tasks;
 using Xunit;
 
 // Talks HTTP to the application that run.sh serves at 127.0.0.1:8080, on the rows of data.sql.
 public class PagesTests
 {
-    static HttpClient Client(string user = null, string company = "E1")
+    static async Task<HttpClient> Client(string user = null, string company = "E1")
     {
         var client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = new CookieContainer() })
         {
             BaseAddress = new Uri("http://127.0.0.1:8080/")
         };
         if (user != null)
-            Assert.Equal(HttpStatusCode.Found, client.GetAsync($"SignIn?usuario={user}&empresa={company}").Result.StatusCode);
+            Assert.Equal(HttpStatusCode.Found, (await client.GetAsync($"SignIn?usuario={user}&empresa={company}")).StatusCode);
         return client;
     }
 
     [Fact]
-    public void PageLeadsToSignInWithoutSessionAndOpensWithIt()
+    public async Task PageLeadsToSignInWithoutSessionAndOpensWithIt()
     {
-        Assert.Equal("/SignIn", Client().GetAsync("Reportes/ReporteVentas").Result.Headers.Location.OriginalString);
-        Assert.Contains("<title>Reporte de Ventas</title>", Client("MESERO").GetStringAsync("Reportes/ReporteVentas").Result);
+        Assert.Equal("/SignIn", (await (await Client()).GetAsync("Reportes/ReporteVentas")).Headers.Location.OriginalString);
+        Assert.Contains("<title>Reporte de Ventas</title>", await (await Client("MESERO")).GetStringAsync("Reportes/ReporteVentas"));
     }
 
     [Theory]
     [InlineData("ADMIN", "/Procesos/PuntoVenta")]
     [InlineData("MESERO", "/Reportes/Resumen")]
-    public void LandingPageFollowsUserLevel(string user, string location)
+    public async Task LandingPageFollowsUserLevel(string user, string location)
     {
-        var response = Client(user).GetAsync("").Result;
+        var response = await (await Client(user)).GetAsync("");
         Assert.Equal(HttpStatusCode.Found, response.StatusCode);
         Assert.Equal(location, response.Headers.Location.OriginalString);
     }
 
     [Fact]
-    public void UserWithoutRowSeesErrorView()
+    public async Task UserWithoutRowSeesErrorView()
     {
-        var response = Client("NADIE").GetAsync("").Result;
+        var response = await (await Client("NADIE")).GetAsync("");
         Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
-        Assert.Contains("<title>Error</title>", response.Content.ReadAsStringAsync().Result);
+        Assert.Contains("<title>Error</title>", await response.Content.ReadAsStringAsync());
     }
 
     [Theory]
@@ -85,9 +86,9 @@ public class PagesTests
     [InlineData("Reportes/ReporteComparativo", "Reporte Comparativo", "page-sidebar", "reportecomparativo",
         "<script src=\"/Content/Reportes/ReporteComparativo.js\"></script>")]
     [InlineData("Reportes/ReporteGerencial", "Reporte Gerencial", "page-sidebar", "reportegerencial")]
-    public void ScreenOpensWithItsTitleLayoutViewAndValues(string path, string title, string bodyClass, string view, params string[] values)
+    public async Task ScreenOpensWithItsTitleLayoutViewAndValues(string path, string title, string bodyClass, string view, params string[] values)
     {
-        string page = Client("ADMIN").GetStringAsync(path).Result;
+        string page = await (await Client("ADMIN")).GetStringAsync(path);
         Assert.Contains($"<title>{title}</title>", page);
         Assert.Contains($"<body class=\"{bodyClass}\">", page);
         Assert.Contains($"<h1 id=\"{view}\">", page);
@@ -96,9 +97,9 @@ public class PagesTests
     }
 
     [Fact]
-    public void ProcesosPagesAreCompressedWhenAccepted()
+    public async Task ProcesosPagesAreCompressedWhenAccepted()
     {
-        HttpClient client = Client("ADMIN");
+        HttpClient client = await Client("ADMIN");
         foreach (var (encoding, decode) in new (string, Func<Stream, Stream>)[] {
             ("gzip", s => new GZipStream(s, CompressionMode.Decompress)),
             ("deflate", s => new DeflateStream(s, CompressionMode.Decompress)),
@@ -106,9 +107,9 @@ public class PagesTests
         {
             var request = new HttpRequestMessage(HttpMethod.Get, "Procesos/PuntoVenta");
             if (encoding != "") request.Headers.Add("Accept-Encoding", encoding);
-            var response = client.SendAsync(request).Result;
+            var response = await client.SendAsync(request);
             Assert.Equal(encoding, string.Join(",", response.Content.Headers.ContentEncoding));
-            string page = new StreamReader(decode(response.Content.ReadAsStreamAsync().Result)).ReadToEnd();
+            string page = new StreamReader(decode(await response.Content.ReadAsStreamAsync())).ReadToEnd();
             Assert.Contains("<title>Punto de Venta</title>", page);
         }
     }
