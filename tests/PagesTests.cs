@@ -30,6 +30,7 @@ public class PagesTests
     [Theory]
     [InlineData("ADMIN", "/Procesos/PuntoVenta")]
     [InlineData("MESERO", "/Reportes/Resumen")]
+    [InlineData("CAJERO", "/Reportes/Resumen")]
     public async Task LandingPageFollowsUserLevel(string user, string location)
     {
         var response = await (await Client(user)).GetAsync("");

@@ -55,16 +55,16 @@ namespace framework.web.restaurant.Controllers
             // Assumes the first result set has at least one row; an empty result throws rather
             // than falling back to the report.
             string W_FLAG = ((List<Dictionary<string, object>>)clientResponses[0].rows)[0]["FLAG_CREADO_EMPRESA"].ToString();
-            // ACCION_OPCION is read as "Controller/Action"; only the first row is used, so result
-            // order decides the landing page.
-            string W_LLAMADA = ((List<Dictionary<string, object>>)clientResponses[1].rows)[0]["ACCION_OPCION"].ToString();
-            // A value without a slash leaves text with one element and text[1] throws.
-            string[] text = W_LLAMADA.Split('/');
 
             // Only an exact "*" sends the user to the menu option; any other value goes to the
             // summary report.
             if (W_FLAG.Equals("*"))
             {
+                // ACCION_OPCION is read as "Controller/Action"; only the first row is used, so result
+                // order decides the landing page.
+                string W_LLAMADA = ((List<Dictionary<string, object>>)clientResponses[1].rows)[0]["ACCION_OPCION"].ToString();
+                // A value without a slash leaves text with one element and text[1] throws.
+                string[] text = W_LLAMADA.Split('/');
                 return RedirectToAction(text[1], text[0]);
             }
             else
