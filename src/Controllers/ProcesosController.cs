@@ -46,13 +46,13 @@ namespace framework.web.restaurant.Controllers
         /// All four segments are required by this route; a URL missing any of them will not match
         /// it.
         /// </summary>
-        [Route("Procesos/ArqueoCajaVendedor/{a}/{b}/{c}/{d}/")]
-        public ActionResult ArqueoCajaVendedor(string a, string b, string c, string d)
+        [Route("Procesos/ArqueoCajaVendedor/{caja}/{vendedor}/{fecha}/{operacion}/")]
+        public ActionResult ArqueoCajaVendedor(string caja, string vendedor, string fecha, string operacion)
         {
-            this.ViewBag.CAJA = a;
-            this.ViewBag.VENDEDOR = b;
-            this.ViewBag.FECHA = c;
-            this.ViewBag.OPERACION = d;
+            this.ViewBag.CAJA = caja;
+            this.ViewBag.VENDEDOR = vendedor;
+            this.ViewBag.FECHA = fecha;
+            this.ViewBag.OPERACION = operacion;
             this.ViewBag.Title = "Arqueo de caja de vendedor";
             return new ContentResult { Content = Theme.GetLayoutTemplateWithView(this.ViewData, "aceAdmin", "page-sidebar", "arqueocajavendedor") };
         }
