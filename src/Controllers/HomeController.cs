@@ -63,9 +63,9 @@ namespace framework.web.restaurant.Controllers
                 // ACCION_OPCION is read as "Controller/Action"; only the first row is used, so result
                 // order decides the landing page.
                 string W_LLAMADA = ((List<Dictionary<string, object>>)clientResponses[1].rows)[0]["ACCION_OPCION"].ToString();
-                // A value without a slash leaves text with one element and text[1] throws.
-                string[] text = W_LLAMADA.Split('/');
-                return RedirectToAction(text[1], text[0]);
+                // A value without a slash leaves W_PARTES with one element and W_PARTES[1] throws.
+                string[] W_PARTES = W_LLAMADA.Split('/');
+                return RedirectToAction(W_PARTES[1], W_PARTES[0]);
             }
             else
             {
